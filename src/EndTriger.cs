@@ -1,0 +1,12 @@
+using UnityEngine;
+using DG.Tweening;
+public class EndTriger : MonoBehaviour {
+
+	void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.tag == "Player") 
+		{
+			NotificationCenter.DefaultCenter.PostNotification (this, "MissionComplete");
+		}
+	}
+}
