@@ -1,0 +1,7 @@
+/// <summary>
+/// How a SmoothFollowData moves the camera. SmoothFollow follows its target.
+/// </summary>
+public enum CameraMotionType
+{
+    Follow
+}
