@@ -70,6 +70,8 @@ public class DrivingScene
             c.breakLight = Child(s.car, "BreakLight");
             c.nearLight = Child(s.car, "NearLight");
             c.farLight = Child(s.car, "FarLight");
+            c.nearLight.SetActive(false);
+            c.farLight.SetActive(false);
             c.swperRight = Child(s.car, "SwperRight").transform;
             c.swperLeft = Child(s.car, "SwperLeft").transform;
             GameObject inside = Child(s.car, "Inside");

@@ -47,7 +47,7 @@ namespace GameDataEditor
 				        {
 					        using (CryptoStream cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read))
 					        {
-						        int decryptedByteCount = cryptoStream.Read(bytesDecrypted, 0, bytesDecrypted.Length);
+						        int decryptedByteCount = cryptoStream.ReadAtLeast(bytesDecrypted, bytesDecrypted.Length, false);
 						        plainText = Encoding.UTF8.GetString(bytesDecrypted, 0, decryptedByteCount);
 					        }
 				        }

@@ -87,6 +87,8 @@ namespace UnityEngine
         public bool activeSelf { get { return active; } }
         public bool activeInHierarchy { get { return active && (trans.parent == null || trans.parent.gameObject.activeInHierarchy); } }
         internal bool isAsset { get { return trans.root.gameObject.isAssetRoot; } }
+        // Kept objects stand in a scene of their own, as in Unity.
+        public SceneManagement.Scene scene { get { return new SceneManagement.Scene { name = trans.root.gameObject.keepOnLoad ? "DontDestroyOnLoad" : Application.loadedLevelName }; } }
 
         public bool CompareTag(string t) { return tag == t; }
 
@@ -380,8 +382,10 @@ namespace UnityEngine
         public static void Step(float dt = 1f / 60f)
         {
             Time.Advance(dt);
-            foreach (Behaviour b in Running())
-                if (!b.started && Live(b)) { b.started = true; Call(b, "Start"); }
+            // Objects made during Start start in the same frame.
+            for (Behaviour[] fresh; (fresh = Running().Where(b => !b.started).ToArray()).Length > 0;)
+                foreach (Behaviour b in fresh)
+                    if (!b.started && Live(b)) { b.started = true; Call(b, "Start"); }
             if (Time.deltaTime > 0)
                 foreach (Behaviour b in Running()) if (Live(b)) Call(b, "FixedUpdate");
             foreach (Behaviour b in Running()) if (Live(b)) Call(b, "Update");

@@ -294,4 +294,9 @@ namespace UnityEngine
 namespace UnityEngine.SceneManagement
 {
     public static class SceneManager { }
+
+    public struct Scene
+    {
+        public string name;
+    }
 }
