@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using DarkTonic.MasterAudio;
 using milaTor.Widget;
 using PromotSystem;
@@ -392,7 +391,6 @@ public class MenuTests : EngineTest
             sound.onValueChanged.AddListener(setting.OnSound);
             back.onClick.AddListener(setting.OnBack);
             SoundOpenClose car = Make<SoundOpenClose>("Car");
-            car.audioSource = new List<AudioSource>();  // as the scene holds it
             sources = new[] { car.gameObject.AddComponent<AudioSource>(), Make<AudioSource>("Engine", car.gameObject) };
         });
         widgets.Push(WidgetName.ShopPanle, true);
