@@ -11,12 +11,11 @@ using Xunit;
 /// <summary>Issue 3: the car's dashboard, controls and driver, from the driving scene's start.</summary>
 public class DrivingTests : EngineTest
 {
-    // The scene as the start builds it, after two frames: the first starts CarMachineCtrl, which loads
-    // the controls; the second starts the controls (CarControlUI, DirCtrl).
+    // The scene as the start builds it, after its first frame: CarMachineCtrl starts and loads the
+    // controls, which start in the same frame (CarControlUI, DirCtrl).
     static DrivingScene Start()
     {
         DrivingScene s = DrivingScene.Build();
-        Engine.Step();
         Engine.Step();
         return s;
     }
