@@ -37,7 +37,6 @@ namespace UnityEngine
             t.position = position; t.rotation = rotation;
             return o;
         }
-        public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original, null); }
 
         // Destroyed at the end of the frame.
         public static void Destroy(Object obj) { if (obj != null) Engine.toDestroy.Add(obj); }
@@ -72,14 +71,13 @@ namespace UnityEngine
         public int layer;
 
         public GameObject() : this("New Game Object") { }
-        public GameObject(string name, params Type[] types)
+        public GameObject(string name)
         {
             this.name = name;
             trans = new RectTransform();
             trans.owner = this;
             components.Add(trans);
             Engine.objects.Add(this);
-            foreach (Type t in types) AddComponent(t);
         }
 
         public Transform transform { get { return trans; } }
@@ -90,7 +88,6 @@ namespace UnityEngine
         // Kept objects stand in a scene of their own, as in Unity.
         public SceneManagement.Scene scene { get { return new SceneManagement.Scene { name = trans.root.gameObject.keepOnLoad ? "DontDestroyOnLoad" : Application.loadedLevelName }; } }
 
-        public bool CompareTag(string t) { return tag == t; }
 
         public void SetActive(bool value)
         {
@@ -121,7 +118,6 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c)); }
         public T GetComponent<T>() { return components.Where(c => !c.destroyed).OfType<T>().FirstOrDefault(); }
         public T[] GetComponents<T>() { return components.Where(c => !c.destroyed).OfType<T>().ToArray(); }
-        public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>().FirstOrDefault(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
             List<T> list = new List<T>();
@@ -159,11 +155,9 @@ namespace UnityEngine
         public Transform transform { get { return owner.transform; } }
         public override string name { get { return owner.name; } set { owner.name = value; } }
         public string tag { get { return owner.tag; } set { owner.tag = value; } }
-        public bool CompareTag(string t) { return owner.tag == t; }
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
         public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
-        public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return owner.GetComponentsInChildren<T>(includeInactive); }
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { owner.SendMessage(methodName, value, options); }
         public void SendMessage(string methodName, SendMessageOptions options) { owner.SendMessage(methodName, null, options); }
@@ -244,9 +238,6 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) { invokes.Add(new Invocation { method = methodName, left = time, rate = repeatRate }); }
         public void CancelInvoke() { invokes.Clear(); }
         public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.method == methodName); }
-        public bool IsInvoking(string methodName) { return invokes.Any(i => i.method == methodName); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = true)]

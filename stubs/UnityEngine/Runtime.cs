@@ -48,7 +48,6 @@ namespace UnityEngine
         public static bool HasKey(string key) { return prefs.ContainsKey(key); }
         public static void DeleteKey(string key) { prefs.Remove(key); }
         public static void DeleteAll() { prefs.Clear(); }
-        public static void Save() { }
     }
 
     public enum LogType { Error, Assert, Warning, Log, Exception }
@@ -121,7 +120,6 @@ namespace UnityEngine
             assets[path] = t;
             return t;
         }
-        public static T Load<T>(string path) where T : Object { return Load(path) as T; }
         public static void UnloadAsset(Object assetToUnload) { }
 
         internal static void Clear() { assets.Clear(); }
@@ -151,7 +149,7 @@ namespace UnityEngine
     public sealed class Camera : Behaviour
     {
         // The first enabled camera tagged "MainCamera".
-        public static Camera main { get { return FindObjectsOfType<Camera>().FirstOrDefault(c => c.CompareTag("MainCamera")); } }
+        public static Camera main { get { return FindObjectsOfType<Camera>().FirstOrDefault(c => c.tag == "MainCamera"); } }
     }
 
     public struct AnimatorStateInfo
@@ -178,8 +176,8 @@ namespace UnityEngine
     public sealed class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public bool loop, playOnAwake = true, mute;
-        public float volume = 1, pitch = 1, spatialBlend, minDistance = 1, maxDistance = 500;
+        public bool loop, playOnAwake = true;
+        public float volume = 1, spatialBlend, minDistance = 1, maxDistance = 500;
         bool playing;
         float startedAt;
 
@@ -192,21 +190,19 @@ namespace UnityEngine
 
     public sealed class Rigidbody : Component
     {
-        public Vector3 velocity, angularVelocity;
-        public bool isKinematic, useGravity = true;
-        public float mass = 1;
+        public Vector3 velocity;
+        public bool isKinematic;
     }
 
     public class Collider : Component
     {
         public bool isTrigger;
-        public bool enabled = true;
     }
     public sealed class BoxCollider : Collider { }
 
     public struct ContactPoint
     {
-        public Vector3 point, normal;
+        public Vector3 point;
     }
 
     // What the host delivers with OnCollisionEnter.
@@ -224,22 +220,16 @@ namespace UnityEngine
         public Rigidbody connectedBody;
     }
 
-    public class Shader : Object { }
-
     // A store of the properties the scripts set and read.
     public class Material : Object
     {
         readonly Dictionary<string, object> props = new Dictionary<string, object>();
-        public Material() { }
-        public Material(Material source) { props = new Dictionary<string, object>(source.props); name = source.name; }
         public void SetColor(string prop, Color c) { props[prop] = c; }
         public Color GetColor(string prop) { return props.TryGetValue(prop, out object v) ? (Color)v : Color.clear; }
         public void SetFloat(string prop, float f) { props[prop] = f; }
         public float GetFloat(string prop) { return props.TryGetValue(prop, out object v) ? (float)v : 0; }
         public void SetTexture(string prop, Texture t) { props[prop] = t; }
         public Texture GetTexture(string prop) { return props.TryGetValue(prop, out object v) ? (Texture)v : null; }
-        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-        public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
     }
 
     // Blank placeholders for art.
@@ -254,17 +244,12 @@ namespace UnityEngine
     public sealed class Sprite : Object
     {
         public Rect rect;
-        public Texture2D texture;
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { texture = texture, rect = rect }; }
     }
-
-    public enum LightType { Spot, Directional, Point }
 
     public sealed class Light : Behaviour
     {
         public Color color = Color.white;
         public float intensity = 1;
-        public LightType type = LightType.Directional;
     }
 
     public static class RenderSettings
@@ -281,7 +266,6 @@ namespace UnityEngine
     public sealed class CanvasGroup : Behaviour
     {
         public float alpha = 1;
-        public bool interactable = true, blocksRaycasts = true;
     }
 
     public sealed class SpriteRenderer : Component

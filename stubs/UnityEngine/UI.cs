@@ -14,8 +14,6 @@ namespace UnityEngine.Events
     {
         List<UnityAction> calls = new List<UnityAction>();
         public void AddListener(UnityAction call) { calls.Add(call); }
-        public void RemoveListener(UnityAction call) { calls.Remove(call); }
-        public void RemoveAllListeners() { calls.Clear(); }
         public void Invoke() { foreach (UnityAction c in calls.ToArray()) c(); }
     }
 
@@ -24,8 +22,6 @@ namespace UnityEngine.Events
     {
         List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) { calls.Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { calls.Remove(call); }
-        public void RemoveAllListeners() { calls.Clear(); }
         public void Invoke(T0 arg0) { foreach (UnityAction<T0> c in calls.ToArray()) c(arg0); }
     }
 }
@@ -34,14 +30,9 @@ namespace UnityEngine.EventSystems
 {
     public class EventSystem : MonoBehaviour { }
 
-    public class BaseEventData
+    public class PointerEventData
     {
-        public BaseEventData(EventSystem eventSystem) { }
-    }
-
-    public class PointerEventData : BaseEventData
-    {
-        public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
+        public PointerEventData(EventSystem eventSystem) { }
     }
 
     public interface IEventSystemHandler { }
@@ -68,24 +59,18 @@ namespace UnityEngine.UI
     public class Image : Graphic
     {
         public Sprite sprite;
-        public float fillAmount = 1;
         // The sprite's own size.
         public override void SetNativeSize() { if (sprite != null) rectTransform.sizeDelta = sprite.rect.size; }
     }
 
-    public class Selectable : MonoBehaviour
-    {
-        public bool interactable = true;
-    }
-
-    public class Button : Selectable
+    public class Button : MonoBehaviour
     {
         [Serializable]
         public class ButtonClickedEvent : UnityEvent { }
         public ButtonClickedEvent onClick = new ButtonClickedEvent();
     }
 
-    public class Toggle : Selectable
+    public class Toggle : MonoBehaviour
     {
         [Serializable]
         public class ToggleEvent : UnityEvent<bool> { }
