@@ -183,8 +183,6 @@ public class CarMachineCtrl : MonoBehaviour
             ui.engineButton.ChangeToNormal();
         }
 
-        // Once set, the volume stays at its last value after the indicator turns off; the looping
-        // clip is left playing.
         if (backFlashType != 0)
         {
             if (TimeManager.scale != 0 && PersistentAudioSettings.MixerVolume != 0)
@@ -195,6 +193,10 @@ public class CarMachineCtrl : MonoBehaviour
             {
                 flashAudio.volume = 0;
             }
+        }
+        else
+        {
+            flashAudio.volume = 0;
         }
 
         //刹车 
@@ -212,9 +214,7 @@ public class CarMachineCtrl : MonoBehaviour
             }
         }
 
-        // TransformDirection is used here, while the brake check above uses
-        // InverseTransformDirection, so the two speeds are measured on different axes.
-        if (Mathf.Abs(transform.TransformDirection(GetComponent<Rigidbody>().velocity).z) > 2)
+        if (Mathf.Abs(transform.InverseTransformDirection(GetComponent<Rigidbody>().velocity).z) > 2)
         { canBreak = true; }
 
         //水温仪表

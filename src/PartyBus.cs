@@ -53,7 +53,7 @@ public class PartyBus : MonoBehaviour {
 				Texture text = (Texture)Resources.Load("CarTex/" + gdedata.nowwheel.resouce);
 				wheel.SetTexture ("_MainTex", text);
 			} else {
-				wheel.SetColor ("_Color", gdedata.nowwheel.paintcolor);
+				wheel.SetColor ("_Color", gdedata.nowwheel.wheelcolor);
 			}
 			if (GetComponent<RCCCarControllerV2> ()) {
 				// Handling grows linearly with level, e.g. handl 30, handlAdd 2, nowLevel 3 gives
@@ -75,7 +75,6 @@ public class PartyBus : MonoBehaviour {
 				Texture text = (Texture)Resources.Load("CarTex/" + gdedata.tempwheel.resouce);
 				wheel.SetTexture ("_MainTex", text);
 			} else {
-				// Colour mode here reads wheelcolor, while the saved wheel path reads paintcolor.
 				wheel.SetColor ("_Color", gdedata.tempwheel.wheelcolor);
 			}
 		}

@@ -24,6 +24,7 @@ public class SceneChanger : MonoBehaviour
     public WeatherData[] weatherList;
     public Light light;
     public bool startRain = false; 
+    int nowWeather;
 
     void Awake()
     {
@@ -75,8 +76,7 @@ public class SceneChanger : MonoBehaviour
 
     public void StopRain()
     {
-        // Weather is 1-based here, so a level with weather 0 (random) gives index -1 and throws.
-        if (weatherList[Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).weather - 1].rain)
+        if (weatherList[nowWeather].rain)
         {
             rain.SetActive(false);
             startRain = true;
@@ -85,7 +85,7 @@ public class SceneChanger : MonoBehaviour
 
     public void StartRain()
     {
-        if (weatherList[Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).weather - 1].rain)
+        if (weatherList[nowWeather].rain)
         {
             rain.SetActive(true);
             startRain = false;
@@ -164,11 +164,12 @@ public class SceneChanger : MonoBehaviour
         int type = Main.Sington().GetNowLevelData(Main.Sington().GetUserData().nowlevel).weather;
         if (type == 0)
         {
-            SetWeatherData(Random.Range(0, 4));
+            nowWeather = Random.Range(0, 4);
         }
         else
         {
-            SetWeatherData(type - 1);
+            nowWeather = type - 1;
         }
+        SetWeatherData(nowWeather);
     }
 }

@@ -318,6 +318,11 @@ public class DrivingTests : EngineTest
         PersistentAudioSettings.MixerVolume = 0;
         Engine.Step();
         Assert.Equal(0f, flash.volume);
+        PersistentAudioSettings.MixerVolume = 1;
+        Engine.Step();
+        Press(s.ui.rightFlashButton);
+        Engine.Step();
+        Assert.Equal(0f, flash.volume); // indicator off
     }
 
     [Fact]
@@ -340,7 +345,8 @@ public class DrivingTests : EngineTest
     public void WaterNeedleCreeps_BrakeSoundOncePerStop_NotWhileMovingOrMuted()
     {
         DrivingScene s = Start();
-        s.body.velocity = new Vector3(0, 0, 10);
+        s.car.transform.rotation = Quaternion.Euler(0, 45, 0); // speeds are along the car's own forward axis
+        s.body.velocity = s.car.transform.forward * 10;
         Engine.Step(2f);
         Angle(-2, s.ui.waterArrow.localEulerAngles.z, 0.01f);
         Angle(-2, s.ctrl.insideWaterArrow.localEulerAngles.z, 0.01f);
@@ -357,7 +363,7 @@ public class DrivingTests : EngineTest
         Assert.False(brake.isPlaying); // once per stop
 
         PersistentAudioSettings.MixerVolume = 0;
-        s.body.velocity = new Vector3(0, 0, 10);
+        s.body.velocity = s.car.transform.forward * 10;
         Engine.Step();
         s.body.velocity = Vector3.zero;
         Engine.Step();

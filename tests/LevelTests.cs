@@ -218,7 +218,14 @@ public class LevelTests : EngineTest
             seen.Add(c.light.intensity);
         }
         Assert.Equal(new HashSet<float> { 0.1f, 0.2f, 0.3f, 0.4f }, seen);
-        Assert.Throws<IndexOutOfRangeException>(() => c.StopRain());
+        while (c.light.intensity != 0.2f)  // preset 1 has rain
+        {
+            c.FreashScene();
+        }
+        c.StopRain();
+        Assert.False(c.rain.activeSelf);
+        c.StartRain();
+        Assert.True(c.rain.activeSelf);
 
         Main.Sington().GetUserData().nowlevel = 1;
         c.FreashScene();
@@ -269,9 +276,9 @@ public class LevelTests : EngineTest
         s.bus.wheelTexType = PartyBus.CarItemTexType.Color;
         s.bus.FreashPartyBusSurface();
         Assert.Equal(new Color(1, 1, 1), s.bus.body.GetColor("_Color"));
-        Assert.Equal(new Color(0.5f, 0.5f, 0.5f), s.bus.wheel.GetColor("_Color"));  // saved wheel: paintcolor
+        Assert.Equal(new Color(0.1f, 0.1f, 0.1f), s.bus.wheel.GetColor("_Color"));
         s.bus.FreashPartyBusSurface_Temp_Wheel();
-        Assert.Equal(new Color(0, 0, 1), s.bus.wheel.GetColor("_Color"));  // temp wheel: wheelcolor
+        Assert.Equal(new Color(0, 0, 1), s.bus.wheel.GetColor("_Color"));
         s.bus.FreashPartyBusSurface_Temp_Color();
         Assert.Equal(new Color(1, 0, 0), s.bus.body.GetColor("_Color"));
 
