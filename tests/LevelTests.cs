@@ -140,6 +140,9 @@ public class LevelTests : EngineTest
         door.SendMessage("OnTriggerEnter", Solid("npc car", 0));
         door.SendMessage("OnTriggerEnter", Solid("car sensor", 20, true));
         door.SendMessage("OnTriggerEnter", Solid("truck", 20));
+        door.targetLayerName = null;  // an unset layer name matches no layer
+        door.SendMessage("OnTriggerEnter", Solid("npc car", 3));
+        door.targetLayerName = "Car";
         door.enabled = false;
         door.SendMessage("OnTriggerEnter", Solid("npc car", 20));
         Assert.False(door.inOpenFlag);
@@ -260,7 +263,7 @@ public class LevelTests : EngineTest
         Assert.Equal("wheel02", s.bus.wheel.GetTexture("_MainTex").name);
         Assert.Equal(32f, s.controller.steerAngle);
 
-        Car1().nowLevel = 3;
+        GDEDataManager.SetInt("car1_nowLevel", 3);
         NotificationCenter.DefaultCenter.PostNotification(null, "FreashPartyBusSurface");
         Assert.Equal("bus1_1", s.bus.body.GetTexture("_MainTex").name);
         Assert.Equal("wheel01", s.bus.wheel.GetTexture("_MainTex").name);

@@ -159,7 +159,7 @@ public class PublisherTests : EngineTest, IDisposable
         Assert.Equal(0, added);
         Assert.Empty(sdk.paidItems);
 
-        sdk.billingPays = true;
+        sdk.PayNextPurchase();
         click.onClick.Invoke();
         Assert.Equal(new[] { "remove_ads" }, sdk.paidItems);
         Assert.Equal(1, added);
@@ -361,7 +361,7 @@ public class PublisherTests : EngineTest, IDisposable
         Assert.False(early.gameObject.activeSelf);
 
         PlayLevels(scene, 1);
-        scene.sdk.billingPays = true;
+        scene.sdk.PayNextPurchase();
         PurchaseRemoveAdButton remove = Build<PurchaseRemoveAdButton>(b => b.purchaseId = "remove_ads");
         remove.OnPurchaseClick();
         FirstPurchaseRewardButton bought = Build<FirstPurchaseRewardButton>(b => b.firstShowAction.AddListener(() => shown++));

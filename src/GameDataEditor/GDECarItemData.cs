@@ -4,7 +4,8 @@ namespace GameDataEditor
 {
 	/// <summary>
 	/// One paint or wheel choice of a car: the texture name under Resources/CarTex (resouce) and
-	/// the colours used when a material is set by colour. Saved like GDEUserDataData.
+	/// the colours used when a material is set by colour. Saved fields override the data file's,
+	/// as in GDEUserDataData.
 	/// </summary>
 	public class GDECarItemData : IGDEData
 	{
@@ -17,11 +18,6 @@ namespace GameDataEditor
 			_key = string.Empty;
 		}
 
-		public GDECarItemData(string key)
-		{
-			_key = key;
-		}
-
 		private static string resouceKey = "resouce";
 		private static string paintcolorKey = "paintcolor";
 		private static string wheelcolorKey = "wheelcolor";
@@ -29,40 +25,16 @@ namespace GameDataEditor
 		public string resouce
 		{
 			get{ return _resouce; }
-			set
-			{
-				if (_resouce != value)
-				{
-					_resouce = value;
-					GDEDataManager.SetString(_key+"_"+resouceKey, _resouce);
-				}
-			}
 		}
 
 		public UnityEngine.Color paintcolor
 		{
 			get{ return _paintcolor; }
-			set
-			{
-				if (_paintcolor != value)
-				{
-					_paintcolor = value;
-					GDEDataManager.SetColor(_key+"_"+paintcolorKey, _paintcolor);
-				}
-			}
 		}
 
 		public UnityEngine.Color wheelcolor
 		{
 			get{ return _wheelcolor; }
-			set
-			{
-				if (_wheelcolor != value)
-				{
-					_wheelcolor = value;
-					GDEDataManager.SetColor(_key+"_"+wheelcolorKey, _wheelcolor);
-				}
-			}
 		}
 
 		/// <summary>

@@ -4,7 +4,7 @@ namespace GameDataEditor
 {
 	/// <summary>
 	/// One level's record: its weather preset (0 random, 1 to 4 a preset) and its three mission
-	/// texts. Fields are saved under "&lt;key&gt;_&lt;field&gt;" when they change, like
+	/// texts. A field saved under "&lt;key&gt;_&lt;field&gt;" overrides the data file's, as in
 	/// GDEUserDataData.
 	/// </summary>
 	public class GDELevelDataData : IGDEData
@@ -19,11 +19,6 @@ namespace GameDataEditor
 			_key = string.Empty;
 		}
 
-		public GDELevelDataData(string key)
-		{
-			_key = key;
-		}
-
 		private static string weatherKey = "weather";
 		private static string mission1Key = "mission1";
 		private static string mission2Key = "mission2";
@@ -32,53 +27,21 @@ namespace GameDataEditor
 		public int weather
 		{
 			get{ return _weather; }
-			set
-			{
-				if (_weather != value)
-				{
-					_weather = value;
-					GDEDataManager.SetInt(_key+"_"+weatherKey, _weather);
-				}
-			}
 		}
 
 		public string mission1
 		{
 			get{ return _mission1; }
-			set
-			{
-				if (_mission1 != value)
-				{
-					_mission1 = value;
-					GDEDataManager.SetString(_key+"_"+mission1Key, _mission1);
-				}
-			}
 		}
 
 		public string mission2
 		{
 			get{ return _mission2; }
-			set
-			{
-				if (_mission2 != value)
-				{
-					_mission2 = value;
-					GDEDataManager.SetString(_key+"_"+mission2Key, _mission2);
-				}
-			}
 		}
 
 		public string mission3
 		{
 			get{ return _mission3; }
-			set
-			{
-				if (_mission3 != value)
-				{
-					_mission3 = value;
-					GDEDataManager.SetString(_key+"_"+mission3Key, _mission3);
-				}
-			}
 		}
 
 		/// <summary>

@@ -38,12 +38,9 @@ public static class RCCCreateAudioSource
         child.transform.SetParent(go.transform, false);
         child.transform.localPosition = Vector3.zero;
         AudioSource source = child.AddComponent<AudioSource>();
-        source.minDistance = minDistance;
-        source.maxDistance = maxDistance;
         source.volume = volume;
         source.clip = clip;
         source.loop = loop;
-        source.spatialBlend = 1f;
         if (playNow) source.Play();
         if (destroyAfterFinished) Object.Destroy(child, clip != null ? clip.length : 0f);
         return source;

@@ -1,6 +1,7 @@
 // Stand-in for the publisher's ads, billing and store SDK (SDKManager). No ad network and no store:
 // ads are not ready and no house ad is preloaded unless the host (a test) says so, and billing
-// answers unpaid unless the host sets billingPays. The "remove ads" choices are saved in PlayerPrefs.
+// answers unpaid; only a test's own PayNextPurchase call lets one purchase pay. The "remove ads"
+// choices are saved in PlayerPrefs.
 // Store and social links are handed on to the scene's AppInfos / PublisherInfos.
 using System.Collections.Generic;
 using UnityEngine;
@@ -16,11 +17,11 @@ public class SDKManager : MonoBehaviour
 
     static SDKManager instance;
 
-    // Host-side (not in the SDK): a test sets these to make an ad ready or billing pay.
+    // Host-side (not in the SDK): a test sets these to make an ad ready.
     public bool interstitialAdReady = false;
     public bool interstitialHouseAdReady = false;
     public bool fullScreenInterstitialHouseAdReady = false;
-    public bool billingPays = false;
+    bool nextPurchasePays = false;
 
     /// <summary>The preloaded house ad; none until PreloadHouseAd (host-side) is called.</summary>
     public Sprite preloadedHouseAdSprite;
@@ -60,6 +61,12 @@ public class SDKManager : MonoBehaviour
         preloadedHouseAdSprite = sprite;
         preloadedHouseAdLink = link;
         houseAdPreloaded = true;
+    }
+
+    /// <summary>Host-side, for a test's own call: the next purchase pays.</summary>
+    public void PayNextPurchase()
+    {
+        nextPurchasePays = true;
     }
 
     #region Ads
@@ -176,16 +183,17 @@ public class SDKManager : MonoBehaviour
 
     #region Billing
     /// <summary>
-    /// Bills a purchase for the component. Unpaid unless the host set billingPays: then the
+    /// Bills a purchase for the component. Unpaid unless PayNextPurchase was called: then the
     /// purchase is counted and the component's BuySucceeded runs.
     /// </summary>
     public void BillItem(SDKComponent component, string purchaseId)
     {
-        if (!billingPays)
+        if (!nextPurchasePays)
         {
             Debug.Log("SDKManager: purchase " + purchaseId + " not paid");
             return;
         }
+        nextPurchasePays = false;
         Debug.Log("SDKManager: purchase " + purchaseId + " paid");
         paidItems.Add(purchaseId);
         PlayerPrefs.SetInt(purchaseCountKey, TotalPurchaseCount() + 1);

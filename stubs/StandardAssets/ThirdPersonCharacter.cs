@@ -1,6 +1,6 @@
 // Stand-in for Unity Standard Assets' ThirdPersonCharacter
 // (UnityStandardAssets.Characters.ThirdPerson): Move walks the transform along the move vector and
-// turns it to face that way. No animator and no physics; the last call is kept for the host.
+// turns it to face that way. No animator and no physics; the last call's crouch and jump are kept for the host.
 using UnityEngine;
 
 namespace UnityStandardAssets.Characters.ThirdPerson
@@ -11,13 +11,12 @@ namespace UnityStandardAssets.Characters.ThirdPerson
         public float moveSpeed = 2f;
 
         // The last Move call's arguments (read by a host; set only by Move).
-        public Vector3 lastMove;
         public bool lastCrouch;
         public bool lastJump;
 
         public void Move(Vector3 move, bool crouch, bool jump)
         {
-            lastMove = move; lastCrouch = crouch; lastJump = jump;
+            lastCrouch = crouch; lastJump = jump;
             // A move longer than 1 (diagonal input) walks no faster than a straight one.
             if (move.magnitude > 1f) move = move.normalized;
             transform.position += move * moveSpeed * Time.deltaTime;

@@ -45,11 +45,6 @@ namespace TypeSafe
 				UnityEngine.Resources.UnloadAsset(_asset);
 			_asset = null;
 		}
-
-		public override string ToString()
-		{
-			return _path;
-		}
 	}
 
 	/// <summary>A prefab entry: its asset is a GameObject.</summary>

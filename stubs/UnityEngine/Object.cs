@@ -28,11 +28,10 @@ namespace UnityEngine
         public override int GetHashCode() { return base.GetHashCode(); }
         public override string ToString() { return name; }
 
-        public static Object Instantiate(Object original) { return Engine.Clone(original, null); }
-        public static Object Instantiate(Object original, Transform parent) { return Engine.Clone(original, parent); }
+        public static Object Instantiate(Object original) { return Engine.Clone(original); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            Object o = Engine.Clone(original, null);
+            Object o = Engine.Clone(original);
             Transform t = o is GameObject g ? g.transform : ((Component)o).transform;
             t.position = position; t.rotation = rotation;
             return o;
@@ -70,7 +69,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public int layer;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -81,7 +79,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get { return trans; } }
-        public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return active; } }
         public bool activeInHierarchy { get { return active && (trans.parent == null || trans.parent.gameObject.activeInHierarchy); } }
         internal bool isAsset { get { return trans.root.gameObject.isAssetRoot; } }
@@ -140,7 +137,6 @@ namespace UnityEngine
             if (!found && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
 
         public static GameObject Find(string name)
         {
@@ -155,9 +151,7 @@ namespace UnityEngine
         public Transform transform { get { return owner.transform; } }
         public override string name { get { return owner.name; } set { owner.name = value; } }
         public string tag { get { return owner.tag; } set { owner.tag = value; } }
-        public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
-        public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return owner.GetComponentsInChildren<T>(includeInactive); }
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { owner.SendMessage(methodName, value, options); }
         public void SendMessage(string methodName, SendMessageOptions options) { owner.SendMessage(methodName, null, options); }
@@ -236,7 +230,6 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time) { invokes.Add(new Invocation { method = methodName, left = time, rate = -1 }); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { invokes.Add(new Invocation { method = methodName, left = time, rate = repeatRate }); }
-        public void CancelInvoke() { invokes.Clear(); }
         public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.method == methodName); }
     }
 
@@ -452,7 +445,7 @@ namespace UnityEngine
         }
 
         /// <summary>Clones a game object (or a component's object) with its whole hierarchy, pointing references inside it at the copies.</summary>
-        internal static Object Clone(Object original, Transform parent)
+        internal static Object Clone(Object original)
         {
             if (!(original is GameObject) && !(original is Component))
             {
@@ -472,7 +465,6 @@ namespace UnityEngine
                 }
             root.transform.parentField = null;
             root.name = src.name + "(Clone)";
-            if (parent != null) root.transform.SetParent(parent, false);
             foreach (GameObject g in made)
                 foreach (Component c in g.components.ToArray()) if (!c.destroyed) Created(c);
             return original is GameObject ? (Object)root : (Object)map[original];

@@ -50,7 +50,7 @@ namespace UnityEngine
         public static void DeleteAll() { prefs.Clear(); }
     }
 
-    public enum LogType { Error, Assert, Warning, Log, Exception }
+    public enum LogType { Error, Warning, Log, Exception }
 
     public static class Debug
     {
@@ -125,25 +125,22 @@ namespace UnityEngine
         internal static void Clear() { assets.Clear(); }
     }
 
-    public enum KeyCode { None, Space, C, Escape }
+    public enum KeyCode { C }
 
     public static class Input
     {
-        static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
         static readonly Dictionary<int, int> pressed = new Dictionary<int, int>();
 
-        public static float GetAxis(string axisName) { return axes.TryGetValue(axisName, out float v) ? v : 0; }
         public static bool GetKey(KeyCode key) { return keys.Contains(key); }
         public static bool GetMouseButtonDown(int button) { return pressed.TryGetValue(button, out int f) && f == Time.frameCount; }
 
         // Host side: what the player does.
-        public static void SetAxis(string axisName, float value) { axes[axisName] = value; }
         public static void SetKey(KeyCode key, bool down) { if (down) keys.Add(key); else keys.Remove(key); }
         /// <summary>The button goes down during the next frame.</summary>
         public static void PressMouseButton(int button) { pressed[button] = Time.frameCount + 1; }
 
-        internal static void Clear() { axes.Clear(); keys.Clear(); pressed.Clear(); }
+        internal static void Clear() { keys.Clear(); pressed.Clear(); }
     }
 
     public sealed class Camera : Behaviour
@@ -163,7 +160,6 @@ namespace UnityEngine
     {
         string state = "";
         public void CrossFade(string stateName, float transitionDuration) { state = stateName; }
-        public void Play(string stateName) { state = stateName; }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { state = state }; }
     }
 
@@ -176,16 +172,14 @@ namespace UnityEngine
     public sealed class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public bool loop, playOnAwake = true;
-        public float volume = 1, spatialBlend, minDistance = 1, maxDistance = 500;
+        public bool loop;
+        public float volume = 1;
         bool playing;
         float startedAt;
 
         public bool isPlaying { get { return playing && (loop || clip != null && Time.unscaledTime - startedAt < clip.length); } }
         public void Play() { if (!isActiveAndEnabled) return; playing = true; startedAt = Time.unscaledTime; }
         public void Stop() { playing = false; }
-
-        void Awake() { if (playOnAwake && clip != null) Play(); }
     }
 
     public sealed class Rigidbody : Component
@@ -200,10 +194,7 @@ namespace UnityEngine
     }
     public sealed class BoxCollider : Collider { }
 
-    public struct ContactPoint
-    {
-        public Vector3 point;
-    }
+    public struct ContactPoint { }
 
     // What the host delivers with OnCollisionEnter.
     public class Collision
@@ -211,8 +202,6 @@ namespace UnityEngine
         public Vector3 relativeVelocity { get; set; }
         public ContactPoint[] contacts { get; set; } = new ContactPoint[0];
         public Collider collider { get; set; }
-        public GameObject gameObject { get { return collider == null ? null : collider.gameObject; } }
-        public Transform transform { get { return collider == null ? null : collider.transform; } }
     }
 
     public sealed class CharacterJoint : Component
@@ -270,15 +259,12 @@ namespace UnityEngine
 
     public sealed class SpriteRenderer : Component
     {
-        public Sprite sprite;
         public Color color = Color.white;
     }
 }
 
 namespace UnityEngine.SceneManagement
 {
-    public static class SceneManager { }
-
     public struct Scene
     {
         public string name;

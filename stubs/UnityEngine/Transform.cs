@@ -85,6 +85,5 @@ namespace UnityEngine
     {
         public Vector2 sizeDelta;
         public Vector3 anchoredPosition3D { get { return localPosition; } set { localPosition = value; } }
-        public Vector2 anchoredPosition { get { return localPosition; } set { localPosition = new Vector3(value.x, value.y, localPosition.z); } }
     }
 }
