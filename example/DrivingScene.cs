@@ -48,7 +48,7 @@ public class DrivingScene
             cam.tag = "MainCamera";
             cam.AddComponent<Camera>();
             s.follow = cam.AddComponent<SmoothFollow>();
-            s.follow.nowFollowData = new SmoothFollowData { name = "CarBack", distance = 8, positionOffset = new Vector3(0, 2, 0) };
+            s.follow.nowFollowData = new SmoothFollowData { name = "CarBack", distance = 8, positionOffset = new Vector3(0, 2, 0), useShake = true };
             cam.AddComponent<CarBackCameraDeal>();
             s.rule.followCamera = s.follow;
 

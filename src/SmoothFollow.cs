@@ -3,12 +3,23 @@ using UnityEngine;
 /// <summary>
 /// Camera that follows its target each LateUpdate from nowFollowData: it looks at the target
 /// (shifted by positionOffset in the target's frame) from distance × distanceScale behind it,
-/// turned by angleOffset. ShakeCamera adds a fading shake on top.
+/// turned by angleOffset. The first frame places it there; after that its angles, distance and
+/// (with usePositionDamping) position ease toward the wanted ones. isDetectWall keeps it in front
+/// of the cullLayer colliders between it and the target, useJumpRoateEffect pitches it by the
+/// target's vertical speed, and useLineRotate / useLineMove keep turning / moving it.
+/// ShakeCamera adds a fading shake on top while the data's useShake is on.
 /// </summary>
 public class SmoothFollow : MonoBehaviour
 {
     public Transform target;
     public SmoothFollowData nowFollowData = new SmoothFollowData();
+
+    bool placed;
+    Vector3 nowAngles;
+    float nowDistance;
+    Vector3 nowPosition;
+    Vector3 lineAngle;
+    Vector3 lineOffset;
 
     float shakeDuration;
     float shakeTime;
@@ -26,10 +37,50 @@ public class SmoothFollow : MonoBehaviour
         {
             return;
         }
-        Quaternion rot = target.rotation * Quaternion.Euler(nowFollowData.angleOffset);
-        Vector3 lookAt = target.position + target.rotation * nowFollowData.positionOffset;
-        transform.position = lookAt - rot * Vector3.forward * (nowFollowData.distance * nowFollowData.distanceScale) + Shake();
-        transform.rotation = rot;
+        SmoothFollowData data = nowFollowData;
+        float dt = Time.deltaTime;
+        if (data.useLineRotate)
+        {
+            lineAngle += data.rotateSpeed * dt;
+        }
+        if (data.useLineMove)
+        {
+            lineOffset += data.lineMoveSpeed * dt;
+        }
+
+        Vector3 wantedAngles = (target.rotation * Quaternion.Euler(data.angleOffset)).eulerAngles;
+        Rigidbody body = target.GetComponent<Rigidbody>();
+        if (data.useJumpRoateEffect && body != null)
+        {
+            wantedAngles.x += Mathf.Clamp(body.velocity.y * data.jumpRotateValue, data.jumpMinAngle, data.jumpMaxAngle);
+        }
+        float wantedDistance = data.distance * data.distanceScale;
+        if (!placed)
+        {
+            nowAngles = wantedAngles;
+            nowDistance = wantedDistance;
+        }
+        Vector3 turn = data.rotationVec3Damping * (data.singleRotationDamping * dt);
+        nowAngles = new Vector3(Mathf.LerpAngle(nowAngles.x, wantedAngles.x, turn.x), Mathf.LerpAngle(nowAngles.y, wantedAngles.y, turn.y), Mathf.LerpAngle(nowAngles.z, wantedAngles.z, turn.z));
+        nowDistance = Mathf.Lerp(nowDistance, wantedDistance, data.distanceDamping * dt);
+
+        Quaternion rot = Quaternion.Euler(nowAngles);
+        Vector3 lookAt = target.position + target.rotation * data.positionOffset;
+        Vector3 position = lookAt - rot * Vector3.forward * nowDistance + lineOffset;
+        if (data.usePositionDamping && placed)
+        {
+            Vector3 move = data.positionDamping * dt;
+            position = new Vector3(Mathf.Lerp(nowPosition.x, position.x, move.x), Mathf.Lerp(nowPosition.y, position.y, move.y), Mathf.Lerp(nowPosition.z, position.z, move.z));
+        }
+        RaycastHit hit;
+        if (data.isDetectWall && Physics.Linecast(lookAt, position, out hit, data.cullLayer.value))
+        {
+            position = hit.point;
+        }
+        nowPosition = position;
+        placed = true;
+        transform.position = position + Shake();
+        transform.rotation = Quaternion.Euler(nowAngles + lineAngle);
     }
 
     /// <summary>
@@ -44,10 +95,14 @@ public class SmoothFollow : MonoBehaviour
     /// <summary>
     /// Shakes the camera for duration seconds: vibrato moves per second, each turned up to
     /// randomness degrees from the way back, strength fading to 0; snapping rounds the offset to
-    /// whole units.
+    /// whole units. Nothing happens while the current data's useShake is off.
     /// </summary>
     public void ShakeCamera(float duration, float strength, int vibrato, float randomness, bool snapping)
     {
+        if (!nowFollowData.useShake)
+        {
+            return;
+        }
         shakeDuration = duration;
         shakeTime = duration;
         shakeStrength = strength;

@@ -288,7 +288,7 @@ public class DrivingTests : EngineTest
         GameObject walker = new GameObject("Walker");
         walker.AddComponent<ThirdPersonUserControl>();
         ThirdPersonCharacter character = walker.GetComponent<ThirdPersonCharacter>();
-        Engine.Step();
+        Engine.Run(10f);
         CrossPlatformInputManager.SetAxis("Vertical", 1);
         Engine.Step(1f);
         Near(new Vector3(character.moveSpeed, 0, 0), walker.transform.position);
@@ -421,7 +421,7 @@ public class DrivingTests : EngineTest
         GameObject walker = new GameObject("Walker");
         walker.AddComponent<ThirdPersonUserControl>();
         ThirdPersonCharacter character = walker.GetComponent<ThirdPersonCharacter>();
-        Engine.Step();
+        Engine.Run(10f);
         CrossPlatformInputManager.SetAxis("Vertical", 1);
         Input.SetKey(KeyCode.C, true);
         Engine.Step(1f);

@@ -303,6 +303,8 @@ public class LevelTests : EngineTest
         s.car.transform.position = new Vector3(10, 0, 0);
         s.car.transform.rotation = Quaternion.Euler(0, 90, 0);
         Engine.Step();
+        Assert.Equal(1.5f, s.follow.transform.eulerAngles.y, 2);  // eases: 90° × 1/s × 1/60 s
+        Engine.Run(10f);
         Near(new Vector3(2, 2, 0), s.follow.transform.position);
         Near(Vector3.right, s.follow.transform.forward);
 
@@ -310,12 +312,13 @@ public class LevelTests : EngineTest
         s.follow.GetComponent<CarBackCameraDeal>().useAngel = true;
         Engine.Step();
         Assert.Equal(-45f, s.follow.nowFollowData.angleOffset.y);
-        Assert.Equal(315f, s.follow.transform.eulerAngles.y, 2);
+        Engine.Run(10f);
+        Assert.Equal(315f, s.follow.transform.eulerAngles.y, 1);
 
         OverrideLanvozaCamera top = new GameObject("Top").AddComponent<OverrideLanvozaCamera>();
         top.cameraData = new SmoothFollowData { name = "Top", distance = 20, angleOffset = new Vector3(90, 0, 0) };
         top.OverrideTargetData(s.follow);
-        Engine.Step();
+        Engine.Run(15f);
         Near(new Vector3(10, 20, 0), s.follow.transform.position);
         Near(Vector3.down, s.follow.transform.forward);
 
@@ -329,6 +332,71 @@ public class LevelTests : EngineTest
         s.follow.OverrideCamera(new SmoothFollowData { name = "CarBack", distance = 8, angleOffset = new Vector3(0, 30, 0) });
         Engine.Step();
         Assert.Equal(0f, s.follow.nowFollowData.angleOffset.y);
+    }
+
+    [Fact]
+    public void Camera_EasesByItsData_WallJumpPitchShakeSwitchLineTurnAndMove()
+    {
+        DrivingScene s = DrivingScene.Build();
+        Engine.Step();
+        SmoothFollowData d = s.follow.nowFollowData;
+        Transform cam = s.follow.transform;
+        d.distance = 16;
+        d.rotationVec3Damping = new Vector3(2, 1, 1);
+        d.singleRotationDamping = 3;
+        d.angleOffset = new Vector3(90, 0, 0);
+        Engine.Step();
+        Assert.Equal(8 + 8 * 5f / 60, Vector3.Distance(new Vector3(0, 2, 0), cam.position), 3);
+        Assert.Equal(9f, cam.eulerAngles.x, 2);  // 90° × 2 × 3 × 1/60
+
+        // From here angles and distance follow at once.
+        d.distance = 8;
+        d.angleOffset = Vector3.zero;
+        d.distanceDamping = d.singleRotationDamping = 60;
+        d.usePositionDamping = true;
+        d.positionDamping = new Vector3(6, 60, 60);
+        Engine.Step();
+        s.car.transform.position = new Vector3(6, 1, 0);
+        Engine.Step();
+        Near(new Vector3(0.6f, 3, -8), cam.position);
+        d.usePositionDamping = false;
+        Engine.Step();
+        Near(new Vector3(6, 3, -8), cam.position);
+
+        GameObject wall = new GameObject("Wall") { layer = 8 };
+        wall.transform.position = new Vector3(6, 3, -4);
+        wall.AddComponent<BoxCollider>().size = new Vector3(4, 4, 1);
+        d.isDetectWall = true;
+        d.cullLayer = new LayerMask { value = 1 << 8 };
+        Engine.Step();
+        Near(new Vector3(6, 3, -3.5f), cam.position);
+        wall.layer = 0;
+        Engine.Step();
+        Near(new Vector3(6, 3, -8), cam.position);
+
+        d.useJumpRoateEffect = true;
+        d.jumpRotateValue = 2;
+        s.body.velocity = new Vector3(0, 50, 0);
+        Engine.Step();
+        Assert.Equal(20f, cam.eulerAngles.x, 2);
+        s.body.velocity = new Vector3(0, -5, 0);
+        Engine.Step();
+        Assert.Equal(350f, cam.eulerAngles.x, 2);
+        s.body.velocity = Vector3.zero;
+        Engine.Step();
+
+        d.useShake = false;  // as an inside view
+        Vector3 rest = cam.position;
+        s.car.SendMessage("OnCollisionEnter", Hit(9f));
+        Engine.Step();
+        Near(rest, cam.position);
+
+        d.useLineRotate = d.useLineMove = true;
+        d.rotateSpeed = new Vector3(0, 60, 0);
+        d.lineMoveSpeed = new Vector3(0, 6, 0);
+        Engine.Run(0.5f);
+        Assert.Equal(30f, cam.eulerAngles.y, 2);
+        Near(rest + new Vector3(0, 3, 0), cam.position);
     }
 
     [Fact]

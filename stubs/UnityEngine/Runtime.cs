@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): time, saved prefs, logging, the application, resources, input,
 // and the plain components the scripts touch (camera, animator, audio, physics bodies, materials, lights).
-// Nothing is rendered and no physics runs: the host delivers collisions with SendMessage.
+// Nothing is rendered and no physics runs: the host delivers collisions with SendMessage, and
+// Physics.Linecast tests the scene's box colliders as axis-aligned boxes.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -192,7 +193,53 @@ namespace UnityEngine
     {
         public bool isTrigger;
     }
-    public sealed class BoxCollider : Collider { }
+    public sealed class BoxCollider : Collider
+    {
+        public Vector3 center;
+        public Vector3 size = Vector3.one;
+    }
+
+    public struct RaycastHit
+    {
+        public Vector3 point;
+    }
+
+    public static class Physics
+    {
+        // Tests the segment against the active box colliders on the mask's layers, each as an
+        // axis-aligned box of its size around transform.position + center (rotation and scale are
+        // not applied). A box the segment starts inside is not hit, as in Unity.
+        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask)
+        {
+            hitInfo = new RaycastHit();
+            float nearest = float.MaxValue;
+            Vector3 d = end - start;
+            foreach (BoxCollider box in Object.FindObjectsOfType<BoxCollider>())
+            {
+                if ((layerMask & 1 << box.gameObject.layer) == 0) continue;
+                Vector3 min = box.transform.position + box.center - box.size * 0.5f, max = min + box.size;
+                float[] s = { start.x, start.y, start.z }, v = { d.x, d.y, d.z }, lo = { min.x, min.y, min.z }, hi = { max.x, max.y, max.z };
+                float enter = float.NegativeInfinity, exit = 1;
+                for (int a = 0; a < 3; a++)
+                {
+                    if (v[a] == 0)
+                    {
+                        if (s[a] < lo[a] || s[a] > hi[a]) exit = float.NegativeInfinity;
+                        continue;
+                    }
+                    float t0 = (lo[a] - s[a]) / v[a], t1 = (hi[a] - s[a]) / v[a];
+                    enter = Math.Max(enter, Math.Min(t0, t1));
+                    exit = Math.Min(exit, Math.Max(t0, t1));
+                }
+                if (enter >= 0 && enter <= exit && enter < nearest)
+                {
+                    nearest = enter;
+                    hitInfo.point = start + d * enter;
+                }
+            }
+            return nearest != float.MaxValue;
+        }
+    }
 
     public struct ContactPoint { }
 
