@@ -56,7 +56,7 @@ public class FirstPurchaseRewardButton : MonoBehaviour
 
     public static void  CheckAllButtonState()
     {
-        var allButton = FindObjectsOfType<FirstPurchaseRewardButton>();
+        var allButton = FindObjectsOfType<FirstPurchaseRewardButton>(true);
         for (int i = 0; i < allButton.Length; i++)
         {
             allButton[i].CheckButtonState();

@@ -4,7 +4,6 @@ using UnityEngine;
 public class GetRewardAnim : MonoBehaviour
 {
 	public Transform targetText;
-	private Transform _targetText;
 	public float animTime = 2;
 	public float moveDistance = 20;
 	void Start()
@@ -16,16 +15,16 @@ public class GetRewardAnim : MonoBehaviour
 		if (targetText)
 		{
 			//创建物体
-			_targetText = (Transform)Instantiate(targetText, targetText.position, targetText.rotation);
+			Transform _targetText = (Transform)Instantiate(targetText, targetText.position, targetText.rotation);
 			_targetText.gameObject.SetActive(true);
 			// Scale is reset after reparenting so the clone matches the template's unscaled size.
 			_targetText.parent = targetText.parent;
 			_targetText.localScale = Vector3.one;
 			//上移
-			_targetText.DOMoveY(_targetText.position.y+ moveDistance, animTime * 0.8f).SetUpdate(true).OnComplete(Anim2);
+			_targetText.DOMoveY(_targetText.position.y+ moveDistance, animTime * 0.8f).SetUpdate(true).OnComplete(() => Anim2(_targetText));
 		}
 	}
-	public void Anim2()
+	public void Anim2(Transform _targetText)
 	{
 		// DOFade needs a CanvasGroup, so one is added when it is missing.
 		if (_targetText.GetComponent<CanvasGroup>())

@@ -75,10 +75,12 @@ public class InterstitalHouseAdPanel : AnalyticsEvent
         else
         {
             // With no preloaded ad, it may open the more-games page and skip the panel entirely,
-            // so onCloseCallback is stored but never called.
+            // so onCloseCallback runs at once.
             if (showMoreGamesWhileNoReady)
             {
                 MoreGameButton.OpenMoreGames(showPublisherPage, analyticsKeyWord);
+                if (onCloseCallback != null)
+                    onCloseCallback();
                 return;
             }
         }

@@ -22,6 +22,11 @@ public class NumberShowWithAnim : MonoBehaviour {
 
     public virtual void OnDisable() {
         StopUpdate();
+        // A count cut short by the disable ends on its amount, so later updates are taken again.
+        if (FreshFlag == false) {
+            text.text = money.ToString();
+            FreshFlag = true;
+        }
     }
     public void StartUpdate() {
         updateRoutine = DoUpdate();

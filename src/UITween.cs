@@ -182,6 +182,11 @@ public class UITween : MonoBehaviour
 	/// 动画正在运行
 	/// </summary>
 	public bool isTweening;
+	/// <summary>
+	/// The tween that the last Show or Hide started. The next one kills it, so its end cannot
+	/// clear isTweening or chain while the newer tween runs.
+	/// </summary>
+	private Tweener playingTween;
 
 
 	#region 相对坐标/绝对坐标
@@ -299,6 +304,7 @@ public class UITween : MonoBehaviour
 		// applies showActive.
 		if(rootTarget)rootTarget.SetActive(true);
 		isShow=true;isHide=false;
+		if(playingTween!=null)playingTween.Kill();
 
 		//进入动画播放之前播放的事件
 		DOVirtual.DelayedCall(showDelayTime,()=>
@@ -370,6 +376,7 @@ public class UITween : MonoBehaviour
 			}
 			break;
 		}
+		playingTween=tweenResult;
 		// Null only when tweenType matches no case. The ease is set after creation, which DOTween
 		// accepts because the tween has not started yet.
 		if(tweenResult!=null)
@@ -483,6 +490,7 @@ public class UITween : MonoBehaviour
 		// its state when the tween finishes.
 		if(rootTarget)rootTarget.SetActive(true);
 		isShow=false;isHide=true;
+		if(playingTween!=null)playingTween.Kill();
 		
 		//退出动画播放之前播放的事件
 		DOVirtual.DelayedCall(hideDelayTime,()=>
@@ -542,6 +550,7 @@ public class UITween : MonoBehaviour
 			
 			break;
 		}
+		playingTween=tweenResult;
 		if(tweenResult!=null)
 		{
 			if(useHideAnmation)
@@ -623,7 +632,7 @@ public class UITween : MonoBehaviour
 		{
 		case UITweenType.uiPosition:
 			
-			DOTween.Kill(rectTransform);
+			DOTween.Kill(transform);
 			if(!isTransfromPosition)
 			{
 				GetRectTrandform().anchoredPosition3D=showTargetPosition;
@@ -681,7 +690,7 @@ public class UITween : MonoBehaviour
 		{
 		case UITweenType.uiPosition:
 			
-			DOTween.Kill(rectTransform);
+			DOTween.Kill(transform);
 			if(!isTransfromPosition)
 			{
 				GetRectTrandform().anchoredPosition3D=hidePosition;
@@ -836,10 +845,12 @@ public class UITween : MonoBehaviour
 		}
 		else
 		{
-			for(int INde=0;INde<totalTweenList.Count;INde++)
+			// A copy, since a root that the set closes takes its tweens out of the list.
+			UITween[] tweens=totalTweenList.ToArray();
+			for(int INde=0;INde<tweens.Length;INde++)
 			{
-				if(totalTweenList[INde].tweenName==tweenId){
-					totalTweenList[INde].SetShow();
+				if(tweens[INde].tweenName==tweenId){
+					tweens[INde].SetShow();
 				}
 			}
 		}
@@ -871,10 +882,12 @@ public class UITween : MonoBehaviour
 		}
 		else
 		{
-			for(int INde=0;INde<totalTweenList.Count;INde++)
+			// A copy, since a root that the set closes takes its tweens out of the list.
+			UITween[] tweens=totalTweenList.ToArray();
+			for(int INde=0;INde<tweens.Length;INde++)
 			{
-				if(totalTweenList[INde].tweenName==tweenId){
-					totalTweenList[INde].SetTarget();
+				if(tweens[INde].tweenName==tweenId){
+					tweens[INde].SetTarget();
 				}
 			}
 		}
@@ -906,10 +919,12 @@ public class UITween : MonoBehaviour
 		}
 		else
 		{
-			for(int INde=0;INde<totalTweenList.Count;INde++)
+			// A copy, since a root that the set closes takes its tweens out of the list.
+			UITween[] tweens=totalTweenList.ToArray();
+			for(int INde=0;INde<tweens.Length;INde++)
 			{
-				if(totalTweenList[INde].tweenName==tweenId){
-					totalTweenList[INde].SetHide();
+				if(tweens[INde].tweenName==tweenId){
+					tweens[INde].SetHide();
 				}
 			}
 		}

@@ -170,6 +170,12 @@ public class MenuTests : EngineTest
         Engine.Run(0.5f);
         Assert.True(UITween.GetIsTweening("second"));
         Assert.True(second.isHide);
+
+        UITween.ShowTween("first");
+        Engine.Run(0.1f);
+        UITween.HideTween("first");
+        Engine.Run(0.15f);
+        Assert.True(first.isTweening);  // the stopped show does not end the hide
     }
 
     [Fact]
@@ -210,6 +216,31 @@ public class MenuTests : EngineTest
         UITween.SetTweenShow("jump");
         Near(V(0, -100), jump.transform.localPosition);
         Near(Vector3.zero, off.transform.localPosition);
+    }
+
+    [Fact]
+    public void Job1_Rules_SetJumpsReachEveryTweenOfTheNameWhenARootCloses()
+    {
+        System.Action<string>[] sets = { UITween.SetTweenShow, UITween.SetTweenTarget, UITween.SetTweenHide };
+        for (int i = 0; i < sets.Length; i++)
+        {
+            GameObject panel = null;
+            UITween after = null;
+            Engine.Load(() =>
+            {
+                panel = new GameObject("Panel");
+                Tween("set" + i, uiScale).transform.SetParent(panel.transform);
+                UITween closer = Tween("set" + i, uiScale);
+                closer.rootTarget = panel;
+                closer.showActive = closer.hideActive = false;
+                after = Tween("set" + i, uiScale);
+                after.showStartScale = after.showTargetScale = after.hideScale = V(2, 2, 2);
+            });
+            Engine.Step();
+            sets[i]("set" + i);
+            Assert.False(panel.activeSelf);
+            Near(V(2, 2, 2), after.transform.localScale);
+        }
     }
 
     [Fact]
@@ -290,6 +321,15 @@ public class MenuTests : EngineTest
         Engine.Run(2f);
         Assert.Equal("2000", text.text);
         Assert.Equal(0f, Time.time);
+
+        Main.Sington().GetUserData().money = 2500;
+        Engine.Run(0.7f);
+        text.gameObject.SetActive(false);  // the panel closes mid-count
+        text.gameObject.SetActive(true);
+        Assert.Equal("2500", text.text);
+        Main.Sington().GetUserData().money = 2600;
+        Engine.Run(2f);
+        Assert.Equal("2600", text.text);
     }
 
     [Fact]
@@ -366,6 +406,14 @@ public class MenuTests : EngineTest
         Engine.Run(0.2f);
         Assert.True(copy == null);
         Assert.False(label.activeSelf);
+
+        anim.PlayAnim();
+        Transform early = canvas.transform.GetChild(1);
+        Engine.Run(0.3f);
+        anim.PlayAnim();
+        Engine.Run(1.1f);
+        Assert.True(early == null);  // a second play leaves the first copy its own fade
+        Assert.Equal(1, canvas.transform.childCount);
     }
 
     [Fact]

@@ -288,7 +288,9 @@ public class PublisherTests : EngineTest, IDisposable
         Assert.Equal("https://play.google.com/store/apps/dev?id=1234", Application.openedURL);
         Assert.False(panelRoot.activeSelf);
         Assert.Empty(tracker.loggedEvents);
+        Assert.True(closed);
 
+        closed = false;
         InterstitalHouseAdPanel.Show("", () => closed = true, showMoreGamesWhileNoReady: false);
         Assert.True(panelRoot.activeSelf && !readyItem.activeSelf && notReadyItem.activeSelf);
         Assert.Equal("HouseAdNewsPanel Garageready:FalseGameLink: Clicked", tracker.loggedEvents[0].category);

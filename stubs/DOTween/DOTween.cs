@@ -208,6 +208,16 @@ namespace DG.Tweening
         public static T OnUpdate<T>(this T t, TweenCallback action) where T : Tween { t.onUpdate = action; return t; }
     }
 
+    public static class TweenExtensions
+    {
+        /// <summary>Stops this tween; with complete, it jumps to its end first. A finished or killed tween is left alone.</summary>
+        public static void Kill(this Tween t, bool complete = false)
+        {
+            if (t.killed) return;
+            if (complete) t.Complete(); else DOTween.Remove(t);
+        }
+    }
+
     public static class ShortcutExtensions
     {
         /// <summary>Kills the tweens whose target or id is this component.</summary>

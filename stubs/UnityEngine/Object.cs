@@ -47,10 +47,10 @@ namespace UnityEngine
             g.transform.root.gameObject.keepOnLoad = true;
         }
 
-        // Live components of active objects; behaviours only while enabled.
-        public static T[] FindObjectsOfType<T>() where T : Object
+        // Live components of active objects (of all objects with includeInactive); behaviours only while enabled.
+        public static T[] FindObjectsOfType<T>(bool includeInactive = false) where T : Object
         {
-            return Engine.SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components)
+            return Engine.SceneObjects().Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.components)
                 .Where(c => !(c is Behaviour b) || b.enabled).OfType<T>().ToArray();
         }
         public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
