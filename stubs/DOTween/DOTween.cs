@@ -210,12 +210,8 @@ namespace DG.Tweening
 
     public static class TweenExtensions
     {
-        /// <summary>Stops this tween; with complete, it jumps to its end first. A finished or killed tween is left alone.</summary>
-        public static void Kill(this Tween t, bool complete = false)
-        {
-            if (t.killed) return;
-            if (complete) t.Complete(); else DOTween.Remove(t);
-        }
+        /// <summary>Stops this tween; a finished or killed one is left alone.</summary>
+        public static void Kill(this Tween t) { DOTween.Remove(t); }
     }
 
     public static class ShortcutExtensions
