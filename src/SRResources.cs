@@ -7,7 +7,7 @@ public sealed partial class SRResources {
     public sealed partial class LoadBar {
 		/// <summary>
 		/// Filters the recursive listing down to entries whose asset type is TResource. The
-		/// non-generic GetContentsRecursive it calls belongs to another part of this partial class.
+		/// non-generic GetContentsRecursive it calls is in SRResources.LoadBarCrossings.cs.
 		/// </summary>
 		public static System.Collections.Generic.List<TypeSafe.Resource<TResource>> GetContentsRecursive<TResource>() where TResource : UnityEngine.Object { return TypeSafe.TypeSafeUtil.GetResourcesOfType<TResource>(GetContentsRecursive()); }
 

@@ -16,10 +16,8 @@ public sealed partial class SRResources
 		{
 			get
 			{
-				// The list this reads is not declared in the shown part of Level, so it must come
-				// from the other half of this partial class. The Level properties start at index
-				// 11, which means slots 0 to 10 of that list are filled by entries that are not
-				// shown here.
+				// The list is filled in the Level part of SRResources.CarTexIconLevel.cs, whose
+				// properties read slots 0 to 10; the ones here start at index 11.
 				return (global::TypeSafe.PrefabResource)__ts_internal_resources[11];
 			}
 		}
@@ -996,10 +994,9 @@ public sealed partial class SRResources
 			resourceList.AddRange(global::SRResources.Materials.roads.GetContentsRecursive());
 			resourceList.AddRange(global::SRResources.Materials.sidewalks.GetContentsRecursive());
 			resourceList.AddRange(global::SRResources.Materials.roundabouts.GetContentsRecursive());
-			// The crossings class in this file defines GetContents but not GetContentsRecursive,
-			// so this call compiles only if the other half of that partial class supplies the
-			// method. Whatever crossings returns here is frozen into the Materials cache together
-			// with the other groups.
+			// GetContentsRecursive of crossings is in SRResources.LoadBarCrossings.cs. Whatever
+			// crossings returns here is frozen into the Materials cache together with the other
+			// groups.
 			resourceList.AddRange(global::SRResources.Materials.crossings.GetContentsRecursive());
 			__ts_internal_recursiveLookupCache = resourceList;
 			return __ts_internal_recursiveLookupCache;

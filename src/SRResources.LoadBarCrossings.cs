@@ -3,8 +3,8 @@ using System.Collections.Generic;
 public sealed partial class SRResources
 {
 	/// <summary>
-	/// The other half of LoadBar (its generic GetContentsRecursive and UnloadAll are in
-	/// SRResources.cs). No entry of the LoadBar folder is known, so its list is empty.
+	/// The rest of LoadBar (its generic GetContentsRecursive and UnloadAll are in
+	/// SRResources.cs). The LoadBar folder holds no resources, so its list is empty.
 	/// </summary>
 	public sealed partial class LoadBar
 	{
@@ -49,7 +49,7 @@ public sealed partial class SRResources
 	public sealed partial class Materials
 	{
 		/// <summary>
-		/// The other half of crossings (its entries and GetContents are in SRResources.3.cs).
+		/// The rest of crossings (its entries and GetContents are in SRResources.LevelPersonsMaterials.cs).
 		/// </summary>
 		public sealed partial class crossings
 		{
