@@ -9,7 +9,7 @@ using System.Collections.Generic;
 public class UITween : MonoBehaviour
 {
 	/// <summary>
-	/// Read-only outside this file. When true, nothing in this class consults it.
+	/// Nothing in this class reads it.
 	/// </summary>
 	public static bool ShowDebug = true;
 
@@ -770,11 +770,11 @@ public class UITween : MonoBehaviour
 			return;
 		// An index loop re-reads Count, so components that a Show call enables are appended and
 		// still visited in the same pass.
-		for(int INde=0;INde<totalTweenList.Count;INde++)
+		for(int i=0;i<totalTweenList.Count;i++)
 		{
-			if(totalTweenList[INde].tweenName==tweenId)
+			if(totalTweenList[i].tweenName==tweenId)
 			{
-				totalTweenList[INde].Show();
+				totalTweenList[i].Show();
 			}
 		}
 	}
@@ -786,10 +786,10 @@ public class UITween : MonoBehaviour
 	{
 		if(tweenId==string.Empty)
 			return;
-		for(int INde=0;INde<totalTweenList.Count;INde++)
+		for(int i=0;i<totalTweenList.Count;i++)
 		{
-			if(totalTweenList[INde].tweenName==tweenId){
-				totalTweenList[INde].Hide();
+			if(totalTweenList[i].tweenName==tweenId){
+				totalTweenList[i].Hide();
 			}
 		}
 	}
@@ -803,9 +803,9 @@ public class UITween : MonoBehaviour
 		// Returns true as soon as any component with this name is still mid-tween.
 		if(tweenId==string.Empty)
 			return false;
-		for(int INde=0;INde<totalTweenList.Count;INde++)
+		for(int i=0;i<totalTweenList.Count;i++)
 		{
-			if(totalTweenList[INde].tweenName==tweenId&&totalTweenList[INde].isTweening)
+			if(totalTweenList[i].tweenName==tweenId&&totalTweenList[i].isTweening)
 			{
 				return true;
 			}
@@ -829,17 +829,17 @@ public class UITween : MonoBehaviour
 		{
 			// FindObjectsOfType skips inactive objects and disabled components.
 			UITween[] tweens=GameObject.FindObjectsOfType<UITween>();
-			for(int INde=0;INde<tweens.Length;INde++)
+			for(int i=0;i<tweens.Length;i++)
 			{
-				if(tweens[INde].tweenName==tweenId){
-					tweens[INde].SetShow();
+				if(tweens[i].tweenName==tweenId){
+					tweens[i].SetShow();
 				}
 			}
 			tweens=GameObject.FindObjectsOfType<UITween>();
-			for(int INde=0;INde<tweens.Length;INde++)
+			for(int i=0;i<tweens.Length;i++)
 			{
-				if(tweens[INde].tweenName==tweenId){
-					tweens[INde].SetShow();
+				if(tweens[i].tweenName==tweenId){
+					tweens[i].SetShow();
 				}
 			}
 		}
@@ -847,10 +847,10 @@ public class UITween : MonoBehaviour
 		{
 			// A copy, since a root that the set closes takes its tweens out of the list.
 			UITween[] tweens=totalTweenList.ToArray();
-			for(int INde=0;INde<tweens.Length;INde++)
+			for(int i=0;i<tweens.Length;i++)
 			{
-				if(tweens[INde].tweenName==tweenId){
-					tweens[INde].SetShow();
+				if(tweens[i].tweenName==tweenId){
+					tweens[i].SetShow();
 				}
 			}
 		}
@@ -866,17 +866,17 @@ public class UITween : MonoBehaviour
 		if(!Application.isPlaying)
 		{
 			UITween[] tweens=GameObject.FindObjectsOfType<UITween>();
-			for(int INde=0;INde<tweens.Length;INde++)
+			for(int i=0;i<tweens.Length;i++)
 			{
-				if(tweens[INde].tweenName==tweenId){
-					tweens[INde].SetTarget();
+				if(tweens[i].tweenName==tweenId){
+					tweens[i].SetTarget();
 				}
 			}
 			tweens=GameObject.FindObjectsOfType<UITween>();
-			for(int INde=0;INde<tweens.Length;INde++)
+			for(int i=0;i<tweens.Length;i++)
 			{
-				if(tweens[INde].tweenName==tweenId){
-					tweens[INde].SetTarget();
+				if(tweens[i].tweenName==tweenId){
+					tweens[i].SetTarget();
 				}
 			}
 		}
@@ -884,10 +884,10 @@ public class UITween : MonoBehaviour
 		{
 			// A copy, since a root that the set closes takes its tweens out of the list.
 			UITween[] tweens=totalTweenList.ToArray();
-			for(int INde=0;INde<tweens.Length;INde++)
+			for(int i=0;i<tweens.Length;i++)
 			{
-				if(tweens[INde].tweenName==tweenId){
-					tweens[INde].SetTarget();
+				if(tweens[i].tweenName==tweenId){
+					tweens[i].SetTarget();
 				}
 			}
 		}
@@ -903,17 +903,17 @@ public class UITween : MonoBehaviour
 		if(!Application.isPlaying)
 		{
 			UITween[] tweens=GameObject.FindObjectsOfType<UITween>();
-			for(int INde=0;INde<tweens.Length;INde++)
+			for(int i=0;i<tweens.Length;i++)
 			{
-				if(tweens[INde].tweenName==tweenId){
-				tweens[INde].SetHide();
+				if(tweens[i].tweenName==tweenId){
+				tweens[i].SetHide();
 				}
 			}
 			tweens=GameObject.FindObjectsOfType<UITween>();
-			for(int INde=0;INde<tweens.Length;INde++)
+			for(int i=0;i<tweens.Length;i++)
 			{
-				if(tweens[INde].tweenName==tweenId){
-				tweens[INde].SetHide();
+				if(tweens[i].tweenName==tweenId){
+				tweens[i].SetHide();
 				}
 			}
 		}
@@ -921,10 +921,10 @@ public class UITween : MonoBehaviour
 		{
 			// A copy, since a root that the set closes takes its tweens out of the list.
 			UITween[] tweens=totalTweenList.ToArray();
-			for(int INde=0;INde<tweens.Length;INde++)
+			for(int i=0;i<tweens.Length;i++)
 			{
-				if(tweens[INde].tweenName==tweenId){
-					tweens[INde].SetHide();
+				if(tweens[i].tweenName==tweenId){
+					tweens[i].SetHide();
 				}
 			}
 		}
