@@ -490,7 +490,7 @@ public class LevelTests : EngineTest
             hitch.body = trailer;
 
             keeper = new GameObject("Keeper");
-            keeper.AddComponent<Dontde>();
+            keeper.AddComponent<DontDestroy>();
             new GameObject("Tree");
             new GameObject("Tree");
             new GameObject("Rock");
@@ -517,7 +517,7 @@ public class LevelTests : EngineTest
         Assert.True(a == null && c == null);  // road points last until the first frame
 
         Assert.Equal("DontDestroyOnLoad", keeper.scene.name);
-        keeper.SendMessage("sas");
+        keeper.SendMessage("DestroyTrees");
         Assert.Null(GameObject.Find("Tree"));
         Assert.NotNull(GameObject.Find("Rock"));
     }

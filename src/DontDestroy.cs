@@ -1,12 +1,12 @@
 using UnityEngine;
 
-public class Dontde : MonoBehaviour {
+public class DontDestroy : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		DontDestroyOnLoad (gameObject);
 	}
-	[ContextMenu("fgfgd")]
-	void sas()
+	[ContextMenu("DestroyTrees")]
+	void DestroyTrees()
 	{
 		while (GameObject.Find ("Tree") != null) {
 			DestroyImmediate(GameObject.Find ("Tree"));
