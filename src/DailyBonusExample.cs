@@ -5,7 +5,7 @@ public class DailyBonusExample : MonoBehaviour {
 
 	public void OnOpen()
 	{
-		GameObject go =(GameObject) Instantiate(Resources.Load("DailyBonusCanvas"));
+		Instantiate(Resources.Load("DailyBonusCanvas"));
 	}
 
 	public int d;

@@ -35,8 +35,6 @@ public class DoorTrigger : MonoBehaviour {
                 // Roots are compared because the collider may sit on a child of the car. Any
                 // matching car opens the door, but only the player's car is slowed.
                 if (other.transform.root == car.transform) {//看看是不是自己的车碰撞进去的
-                    //判断车头方向和trigger的UP方向是不是在同一个方向
-                    float trs = Vector3.Angle(car.transform.forward, this.transform.up);
                     Rigidbody rg = car.GetComponent<Rigidbody>();
                     // Only the magnitude is capped and the direction is kept. For example, 5
                     // units/s with maxSpeed 2 becomes 2 units/s in the same direction.
