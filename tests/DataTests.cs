@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The data layer (issue 7): the saved records, the game data by key, decryption, the resource index.
+/// The data layer: the saved records, the game data by key, decryption, the resource index.
 /// </summary>
 public class DataTests : EngineTest
 {

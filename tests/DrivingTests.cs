@@ -8,7 +8,7 @@ using UnityStandardAssets.CrossPlatformInput;
 using UnityStandardAssets.Characters.ThirdPerson;
 using Xunit;
 
-/// <summary>Issue 3: the car's dashboard, controls and driver, from the driving scene's start.</summary>
+/// <summary>The car's dashboard, controls and driver, from the driving scene's start.</summary>
 public class DrivingTests : EngineTest
 {
     // The scene as the start builds it, after its first frame: CarMachineCtrl starts and loads the
@@ -300,7 +300,7 @@ public class DrivingTests : EngineTest
         Assert.Equal(1, jumps);
     }
 
-    // Rules, branches and error paths the jobs rest on.
+    // Rules, branches and error paths.
 
     [Fact]
     public void IndicatorSound_HeardOnlyWhileRunningAndSoundOn()

@@ -43,7 +43,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job1_ShowAndHideTweenPlayEveryTweenOfTheName()
+    public void Tween_ShowAndHidePlayEveryTweenOfTheName()
     {
         GameObject panel = null;
         UITween pos = null, local = null, scale = null, rot = null, size = null, col = null, sprite = null;
@@ -98,7 +98,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job1_Rules_RelativeTargetDelayYoyoLoopsAndCurveEase()
+    public void Tween_RelativeTargetDelayYoyoLoopsAndCurveEase()
     {
         UITween rel = null, loops = null, curve = null;
         Engine.Load(() =>
@@ -138,7 +138,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job1_Rules_FinishedShowOrHideChainsTheNextNameOnlyWhenAsked()
+    public void Tween_FinishedShowOrHideChainsTheNextNameOnlyWhenAsked()
     {
         UITween first = null, second = null, quiet = null;
         Engine.Load(() =>
@@ -179,7 +179,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job1_Rules_SetJumpsStopTheTween_DisabledAndUnnamedAreSkipped()
+    public void Tween_SetJumpsStopTheTween_DisabledAndUnnamedAreSkipped()
     {
         GameObject panel = null;
         UITween jump = null, off = null, unnamed = null;
@@ -219,7 +219,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job1_Rules_SetJumpsReachEveryTweenOfTheNameWhenARootCloses()
+    public void Tween_SetJumpsReachEveryTweenOfTheNameWhenARootCloses()
     {
         System.Action<string>[] sets = { UITween.SetTweenShow, UITween.SetTweenTarget, UITween.SetTweenHide };
         for (int i = 0; i < sets.Length; i++)
@@ -244,7 +244,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job2_BlackCanvasFadesToBlackWaitsAndBack()
+    public void BlackCanvas_FadesToBlackWaitsAndBack()
     {
         BlackCanvas black = null;
         Image image = null;
@@ -292,7 +292,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job3_MoneyShowsAtOnceThenCountsUpWithSound()
+    public void Money_ShowsAtOnceThenCountsUpWithSound()
     {
         Text text = MoneyText();
         Engine.Run(0.55f);
@@ -308,7 +308,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job3_Rules_MoneyCountsWhilePaused_AndAChangeMidCountComesNextPoll()
+    public void Money_CountsWhilePaused_AndAChangeMidCountComesNextPoll()
     {
         TimeManager.scale = 0f;
         Text text = MoneyText();
@@ -333,7 +333,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job4_TipPausesAndClosesOnATapAfterOneSecond()
+    public void Tip_PausesAndClosesOnATapAfterOneSecond()
     {
         Tip tip = null;
         Engine.Load(() => tip = Make<Tip>("Tip"));
@@ -350,7 +350,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job4_ChangeTextAndTextAnimationShowTheirStrings()
+    public void ChangeTextAndTextAnimation_ShowTheirStrings()
     {
         Text change = null, typed = null;
         Engine.Load(() =>
@@ -380,7 +380,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job4_GetRewardAnimFloatsACopyUpFadesAndDestroysIt()
+    public void GetRewardAnim_FloatsACopyUpFadesAndDestroysIt()
     {
         GetRewardAnim anim = null;
         GameObject label = null, canvas = null;
@@ -417,7 +417,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job5_SoundSettingSwitchesVolumesAndAudioSources_BackClosesThePanel()
+    public void SoundSetting_SwitchesVolumesAndAudioSources_BackClosesThePanel()
     {
         PersistentAudioSettings.MixerVolume = 0f;  // saved off
         PersistentAudioSettings.MusicVolume = 0f;
@@ -461,7 +461,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job6_RemoveAdButtonOpensTheShopWhileInterstitialsAreOpen()
+    public void RemoveAdButton_OpensTheShopWhileInterstitialsAreOpen()
     {
         GameObject shop = null;
         RemoveAdButton open = null, closed = null;
@@ -509,7 +509,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job7_MoreGamesPlaysItsAnimationWhilePromotedThenShakes()
+    public void MoreGames_PlaysItsAnimationWhilePromotedThenShakes()
     {
         MoreGameAnimation more = BuildMoreGames(UiAnimation.LopExeMode.One);
         Transform icon = more.yoAnimation.transform;
@@ -534,7 +534,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job7_Rules_LoopModeEndsThePlayAfterHalfASecond()
+    public void MoreGames_LoopModeEndsThePlayAfterHalfASecond()
     {
         Transform icon = BuildMoreGames(UiAnimation.LopExeMode.Loop).yoAnimation.transform;
         PromotSystemManagers.Instance().enablePromot = true;
@@ -547,7 +547,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job8_DailyBonusOpensFillsItsDaysAndGoesBackADay()
+    public void DailyBonus_OpensFillsItsDaysAndGoesBackADay()
     {
         Sprite coin = new Sprite { rect = new Rect(0, 0, 64, 32) };
         DailyBonusExample menu = null;

@@ -5,7 +5,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Issue 6: the publisher's buttons (analytics, ads, purchase, store links, version actions).</summary>
+/// <summary>The publisher's buttons (analytics, ads, purchase, store links, version actions).</summary>
 public class PublisherTests : EngineTest, IDisposable
 {
     readonly List<string> errors = new List<string>();
@@ -77,7 +77,6 @@ public class PublisherTests : EngineTest, IDisposable
 
     static void Release(IPointerUpHandler h) { h.OnPointerUp(new PointerEventData(null)); }
 
-    // Job 1
     [Fact]
     public void AnalyticsHelpersLogEventsToTheSceneTracker()
     {
@@ -91,7 +90,6 @@ public class PublisherTests : EngineTest, IDisposable
         Assert.Empty(errors);
     }
 
-    // Job 2
     [Fact]
     public void HouseAdButtonShowsThePreloadedAdWhoseLinkOpens()
     {
@@ -113,7 +111,6 @@ public class PublisherTests : EngineTest, IDisposable
         Assert.False(panelRoot.activeSelf);
     }
 
-    // Job 3
     [Fact]
     public void InterstitialStateButtonFollowsAdReadinessAndShowsTheAd()
     {
@@ -138,7 +135,6 @@ public class PublisherTests : EngineTest, IDisposable
         Assert.True(!available.activeSelf && notAvailable.activeSelf);
     }
 
-    // Job 4
     [Fact]
     public void RemoveAdsPurchaseClosesAdsOnlyWhenPaid()
     {
@@ -185,7 +181,6 @@ public class PublisherTests : EngineTest, IDisposable
             scene.end.SendMessage("OnTriggerEnter", scene.car.GetComponent<Collider>());
     }
 
-    // Job 5
     [Fact]
     public void FirstPurchaseRewardShowsAfterEnoughLevelsAndItsFirstShowRunsOncePerDevice()
     {
@@ -203,7 +198,6 @@ public class PublisherTests : EngineTest, IDisposable
         Assert.Equal(0, shownAgain);
     }
 
-    // Job 6
     [Fact]
     public void BannerTogglerLocksTheBannerWhileEnabled()
     {
@@ -214,7 +208,6 @@ public class PublisherTests : EngineTest, IDisposable
         Assert.Empty(sdk.bannerLockOwners);
     }
 
-    // Job 7
     [Fact]
     public void StoreAndSocialButtonsOpenTheirPages()
     {
@@ -235,7 +228,6 @@ public class PublisherTests : EngineTest, IDisposable
         Assert.Equal("https://twitter.example/games", Application.openedURL);
     }
 
-    // Job 8
     [Fact]
     public void VersionActionsRunOncePerDeviceForEachNameAndCode()
     {
